@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+namespace LormeDor.Plugin.Front.SmartKiosk.DTOs;
+
+/// <summary>
+/// Dish line; the parameterless constructor allows deserialization, and the other one sets every
+/// field.
+/// </summary>
+public class NewOrderRequestDish
+{
+	public NewOrderRequestDish()
+	{
+	}
+
+	public NewOrderRequestDish(Guid baseItemId, Guid? id, Guid? size, int amount, decimal sum,
+		List<NewOrderRequestProductModifier> simpleModifiers, List<NewOrderRequestGroupModifier> groupModifiers)
+	{
+		this.BaseItemId = baseItemId;
+		Id = id;
+		Amount = amount;
+		Size = size;
+		Sum = sum;
+		SimpleModifiers = simpleModifiers;
+		GroupModifiers = groupModifiers;
+	}
+
+	[JsonProperty("baseItemId")]
+	public Guid BaseItemId { get; set; }
+
+	[JsonProperty("id")]
+	public Guid? Id { get; set; }
+
+	[JsonProperty("amount")]
+	public int Amount { get; set; }
+
+	[JsonProperty("size")]
+	public Guid? Size { get; set; }
+
+	/// <summary>
+	/// NullValueHandling has no effect on a non-nullable decimal, so zero is still written.
+	/// </summary>
+	[JsonProperty("sum", NullValueHandling = NullValueHandling.Ignore)]
+	public decimal Sum { get; set; }
+
+	[JsonProperty("simpleModifiers")]
+	public List<NewOrderRequestProductModifier> SimpleModifiers { get; set; }
+
+	[JsonProperty("groupModifiers")]
+	public List<NewOrderRequestGroupModifier> GroupModifiers { get; set; }
+
+	/// <summary>
+	/// Hash is reference-based, so equal dishes can land in different hash buckets.
+	/// </summary>
+	public override int GetHashCode()
+	{
+		return base.GetHashCode();
+	}
+
+	/// <summary>
+	/// Equality considers Amount and BaseItemId, plus modifier lists only through List.Equals,
+	/// which compares references.
+	/// </summary>
+	public override bool Equals(object newOrderRequestDish)
+	{
+		var dish = newOrderRequestDish as NewOrderRequestDish;
+		if (dish == null) return false;
+
+		var isEqualGroupModifiers = true;
+		// Throws on a null GroupModifiers in the other dish, since no exception handling surrounds
+		// it.
+		if (dish.GroupModifiers.Equals(GroupModifiers))
+		{
+			isEqualGroupModifiers = dish.GroupModifiers.Equals(GroupModifiers);
+		}
+
+		var isEqualProductModifiers = true;
+		// The guard is the group-modifier check, so simple modifiers are compared only when the
+		// group lists are the same instance.
+		if (dish.GroupModifiers.Equals(GroupModifiers))
+		{
+			isEqualProductModifiers = dish.SimpleModifiers.Equals(SimpleModifiers);
+		}
+
+		return this.Amount == dish.Amount && this.BaseItemId == dish.BaseItemId &&
+			isEqualGroupModifiers && isEqualProductModifiers;
+	}
+}

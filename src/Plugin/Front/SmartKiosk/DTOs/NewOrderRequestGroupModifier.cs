@@ -1,0 +1,47 @@
+using System;
+using Newtonsoft.Json;
+
+namespace LormeDor.Plugin.Front.SmartKiosk.DTOs;
+
+/// <summary>
+/// Group modifier line; equal when amount, product and group match, and Sum is ignored.
+/// </summary>
+public class NewOrderRequestGroupModifier
+{
+	public NewOrderRequestGroupModifier(Guid groupId, Guid productId, int amount, decimal sum)
+	{
+		GroupId = groupId;
+		ProductId = productId;
+		Amount = amount;
+		Sum = sum;
+	}
+
+	[JsonProperty("groupId")]
+	public Guid GroupId { get; set; }
+
+	[JsonProperty("productId")]
+	public Guid ProductId { get; set; }
+
+	[JsonProperty("amount")]
+	public int Amount { get; set; }
+
+	[JsonProperty("sum", NullValueHandling = NullValueHandling.Ignore)]
+	public decimal Sum { get; set; }
+
+	public override int GetHashCode()
+	{
+		return base.GetHashCode();
+	}
+
+	public override bool Equals(object productModifierO)
+	{
+		var productModifier = productModifierO as NewOrderRequestGroupModifier;
+
+		if (productModifier == null)
+		{
+			return false;
+		}
+
+		return this.Amount == productModifier.Amount && this.ProductId == productModifier.ProductId && GroupId == productModifier.GroupId;
+	}
+}
