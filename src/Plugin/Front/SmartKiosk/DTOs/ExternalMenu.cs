@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using DALTATO.Data.Tools;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Newtonsoft.Json;
 
 namespace LormeDor.Plugin.Front.SmartKiosk.DTOs;
@@ -59,29 +60,16 @@ public class NewOrderRequestDish
 	}
 
 	/// <summary>
-	/// Equality considers Amount and BaseItemId, plus modifier lists only through List.Equals,
-	/// which compares references.
+	/// Equality considers Amount and BaseItemId, plus both modifier lists by content, each modifier
+	/// by its own Equals; a null modifier list on either dish throws.
 	/// </summary>
 	public override bool Equals(object newOrderRequestDish)
 	{
 		var dish = newOrderRequestDish as NewOrderRequestDish;
 		if (dish == null) return false;
 
-		var isEqualGroupModifiers = true;
-		// Throws on a null GroupModifiers in the other dish, since no exception handling surrounds
-		// it.
-		if (dish.GroupModifiers.Equals(GroupModifiers))
-		{
-			isEqualGroupModifiers = dish.GroupModifiers.Equals(GroupModifiers);
-		}
-
-		var isEqualProductModifiers = true;
-		// The guard is the group-modifier check, so simple modifiers are compared only when the
-		// group lists are the same instance.
-		if (dish.GroupModifiers.Equals(GroupModifiers))
-		{
-			isEqualProductModifiers = dish.SimpleModifiers.Equals(SimpleModifiers);
-		}
+		var isEqualGroupModifiers = dish.GroupModifiers.SequenceEqual(GroupModifiers);
+		var isEqualProductModifiers = dish.SimpleModifiers.SequenceEqual(SimpleModifiers);
 
 		return this.Amount == dish.Amount && this.BaseItemId == dish.BaseItemId &&
 			isEqualGroupModifiers && isEqualProductModifiers;

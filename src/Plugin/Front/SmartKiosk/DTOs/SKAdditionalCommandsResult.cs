@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using DALTATO.Data.Financials;
 using System;
 
 namespace LormeDor.Plugin.Front.SmartKiosk.DTOs {

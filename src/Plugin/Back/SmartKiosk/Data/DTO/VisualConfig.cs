@@ -229,7 +229,7 @@ public class VisualConfig
 				ColorPalette,
 				visualConfig.ColorPalette);
 
-			return isEqualRotation && isEqualCurSymbol && isEqualCurLabel &&
+			return isEqualRotation && isEqualCurSymbol && isEqualCurName && isEqualCurLabel &&
 				isEqualCurFullLabel && isEqualKopLabel && isEqualLayout &&
 				isEqualColorVariable;
 		}
