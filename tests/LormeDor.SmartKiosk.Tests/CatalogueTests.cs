@@ -5,13 +5,12 @@ using LormeDor.Plugin.Front.SmartKiosk.DTOs;
 using LormeDor.Plugin.Front.SmartKiosk.Menu;
 using Newtonsoft.Json;
 using Xunit;
+using static LormeDor.SmartKiosk.Tests.Ids;
 
 namespace LormeDor.SmartKiosk.Tests;
 
 public class CatalogueTests
 {
-	static Guid Id(int n) => Guid.Parse($"00000000-0000-0000-0000-{n:D12}");
-
 	[Fact]
 	public void LoyaltyProgramSettingsReadIntoTheirShapes()
 	{

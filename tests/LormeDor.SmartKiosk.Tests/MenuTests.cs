@@ -3,14 +3,13 @@ using System.Linq;
 using LormeDor.Plugin.Front.SmartKiosk.DTOs;
 using Newtonsoft.Json;
 using Xunit;
+using static LormeDor.SmartKiosk.Tests.Ids;
 using Rpc = LormeDor.Front.Plugins.JsonRPC.DTO;
 
 namespace LormeDor.SmartKiosk.Tests;
 
 public class MenuTests
 {
-	static Guid Id(int n) => Guid.Parse($"00000000-0000-0000-0000-{n:D12}");
-
 	[Fact]
 	public void KioskMenuListsCategoriesAndProductsInOrder()
 	{

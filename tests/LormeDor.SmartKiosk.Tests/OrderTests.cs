@@ -5,14 +5,13 @@ using LormeDor.Plugin.Front.SmartKiosk.DTOs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static LormeDor.SmartKiosk.Tests.Ids;
 using Rpc = LormeDor.Front.Plugins.JsonRPC.DTO;
 
 namespace LormeDor.SmartKiosk.Tests;
 
 public class OrderTests
 {
-	static Guid Id(int n) => Guid.Parse($"00000000-0000-0000-0000-{n:D12}");
-
 	static NewOrderRequestDish Dish(Guid baseItem, int amount, params Guid[] simpleModifiers) =>
 		new NewOrderRequestDish(baseItem, null, null, amount, 0m,
 			simpleModifiers.Select(m => new NewOrderRequestProductModifier(1, 0m, m)).ToList(),
