@@ -13,20 +13,21 @@ public class MenuTests
 	[Fact]
 	public void KioskMenuListsCategoriesAndProductsInOrder()
 	{
-		var hierarchy = JsonConvert.DeserializeObject<DALTATOHierarchy>("""
+		var json = """
 			{"items":[
 			 {"id":"00000000-0000-0000-0000-000000000002","isProduct":false,"order":2},
 			 {"id":"00000000-0000-0000-0000-000000000001","isProduct":false,"order":1},
 			 {"id":"00000000-0000-0000-0000-000000000011","order":2,"pid":"00000000-0000-0000-0000-000000000001"},
 			 {"id":"00000000-0000-0000-0000-000000000012","order":1,"pid":"00000000-0000-0000-0000-000000000001"},
 			 {"id":"00000000-0000-0000-0000-000000000013","order":1,"pid":"00000000-0000-0000-0000-000000000009"}]}
-			""");
+			""";
 
-		var menu = new SettingsMenu(hierarchy);
+		var menu = new SettingsMenu(JsonConvert.DeserializeObject<DALTATOHierarchy>(json));
 
 		Assert.Equal(new[] { Id(1), Id(2) }, menu.ProductsInGroups.Select(g => g.Group));
 		Assert.Equal(new[] { Id(12), Id(11) }, menu.ProductsInGroups[0].Products);
 		Assert.Empty(menu.ProductsInGroups[1].Products);
+		Assert.True(menu.Equals(new SettingsMenu(JsonConvert.DeserializeObject<DALTATOHierarchy>(json))));
 	}
 
 	[Fact]

@@ -75,6 +75,7 @@ public class OrderTests
 
 		Assert.False(Dish(Id(5), 1).Equals(Dish(Id(5), 2)));
 		Assert.False(Dish(Id(5), 1).Equals(Dish(Id(6), 1)));
+		Assert.Single(new HashSet<NewOrderRequestDish> { Dish(Id(5), 1), Dish(Id(5), 1) });
 		Assert.True(new NewOrderRequestPackageGroup(Id(7), Dish(Id(5), 1)).Equals(new NewOrderRequestPackageGroup(Id(8), Dish(Id(5), 1))));
 		Assert.False(new NewOrderRequestPackageGroup(Id(7), Dish(Id(5), 1)).Equals(new NewOrderRequestPackageGroup(Id(7), Dish(Id(6), 1))));
 	}

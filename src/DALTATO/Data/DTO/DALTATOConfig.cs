@@ -44,18 +44,17 @@ public class DALTATOConfig
 	public DateTime? LastRevision { get; set; }
 
 	/// <summary>
-	/// Hash stays reference-based while Equals is value-based, so two equal configs can hash
-	/// differently in sets or dictionary keys.
+	/// Hash uses Id, Hostname, MAC and Code, so equal configs share a hash.
 	/// </summary>
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		return HashCode.Combine(Id, Hostname, MAC, Code);
 	}
 
 	public override bool Equals(object obj)
 	{
-		// Any exception during comparison, such as a null VisualConfig on this side, makes the
-		// configs count as different.
+		// Any exception during comparison makes the configs count as different; two null
+		// VisualConfigs are equal.
 		try
 		{
 			if (obj == null)
@@ -81,7 +80,7 @@ public class DALTATOConfig
 			// Working modes compare as an unordered collection, so reordering alone is not a
 			// change.
 			var isEqualWorkingMode = CompareWorkingState(daltatoConfig.WorkingModes, WorkingModes);
-			var isEqualVisualConfig = VisualConfig.Equals(daltatoConfig.VisualConfig);
+			var isEqualVisualConfig = Equals(VisualConfig, daltatoConfig.VisualConfig);
 			var isEqualDefaultTableId = DefaultTableId == daltatoConfig.DefaultTableId;
 			var isEqualTakeawayTableId = TakeawayTableId == daltatoConfig.TakeawayTableId;
 			var isEqualTakeawayOrderTypeId = TakeawayOrderTypeId == daltatoConfig.TakeawayOrderTypeId;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace LormeDor.Front.Plugins.JsonRPC.DTO
 {
@@ -18,7 +19,8 @@ namespace LormeDor.Front.Plugins.JsonRPC.DTO
         }
 
         /// <summary>
-        /// Equal only when both share the same Items list instance; LastRevision is ignored.
+        /// Equal when both hold the same items, field by field, in the same order; LastRevision is
+        /// ignored.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -28,7 +30,9 @@ namespace LormeDor.Front.Plugins.JsonRPC.DTO
 
                 var item = obj as DALTATOHierarchy ?? throw new ArgumentNullException(nameof(obj));
 
-                var itemsComparison = Items == item.Items;
+                var itemsComparison = Items == item.Items || Items.Count == item.Items.Count &&
+                    Items.Zip(item.Items, (a, b) => a.Id == b.Id && a.Name == b.Name && a.Code == b.Code &&
+                        a.IsProduct == b.IsProduct && a.SecondName == b.SecondName && a.PID == b.PID).All(e => e);
 
                 return itemsComparison;
             }

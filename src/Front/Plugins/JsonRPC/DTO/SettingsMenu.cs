@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace LormeDor.Front.Plugins.JsonRPC.DTO
 {
@@ -42,8 +43,7 @@ namespace LormeDor.Front.Plugins.JsonRPC.DTO
         }
 
         /// <summary>
-        /// Lists are compared by reference, so two menus with the same contents are unequal unless
-        /// they share list instances. Errors yield false.
+        /// Lists are compared by content, in order. Errors yield false.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -53,8 +53,8 @@ namespace LormeDor.Front.Plugins.JsonRPC.DTO
 
                 var item = obj as SettingsMenu ?? throw new ArgumentNullException(nameof(obj));
 
-                var productsComparison = Products == item.Products;
-                var productGroupsComparison = ProductGroups == item.ProductGroups;
+                var productsComparison = Products == item.Products || Products.SequenceEqual(item.Products);
+                var productGroupsComparison = ProductGroups == item.ProductGroups || ProductGroups.SequenceEqual(item.ProductGroups);
 
                 return productsComparison && productGroupsComparison;
             }

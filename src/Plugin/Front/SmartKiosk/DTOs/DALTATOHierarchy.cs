@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace LormeDor.Plugin.Front.SmartKiosk.DTOs
 {
@@ -17,11 +18,12 @@ namespace LormeDor.Plugin.Front.SmartKiosk.DTOs
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Items?.Count ?? 0;
         }
 
         /// <summary>
-        /// Returns false for null, for any other type, and if the comparison throws.
+        /// Equal when both hold the same items, field by field, in the same order; LastRevision is
+        /// ignored. Returns false for null, for any other type, and if the comparison throws.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -37,7 +39,9 @@ namespace LormeDor.Plugin.Front.SmartKiosk.DTOs
                     return false;
                 }
 
-                return this.Items == m.Items;
+                return this.Items == m.Items || this.Items.Count == m.Items.Count &&
+                    this.Items.Zip(m.Items, (a, b) => a.Id == b.Id && a.IsProduct == b.IsProduct && a.Name == b.Name &&
+                        a.SecondName == b.SecondName && a.Order == b.Order && a.Code == b.Code && a.PID == b.PID).All(e => e);
             }
             catch (Exception)
             {

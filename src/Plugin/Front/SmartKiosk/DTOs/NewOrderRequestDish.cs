@@ -52,11 +52,11 @@ public class NewOrderRequestDish
 	public List<NewOrderRequestGroupModifier> GroupModifiers { get; set; }
 
 	/// <summary>
-	/// Hash is reference-based, so equal dishes can land in different hash buckets.
+	/// Hash uses Amount and BaseItemId, so equal dishes share a hash.
 	/// </summary>
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		return HashCode.Combine(Amount, BaseItemId);
 	}
 
 	/// <summary>

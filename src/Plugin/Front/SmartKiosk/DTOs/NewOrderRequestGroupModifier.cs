@@ -30,7 +30,7 @@ public class NewOrderRequestGroupModifier
 
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		return HashCode.Combine(Amount, ProductId, GroupId);
 	}
 
 	public override bool Equals(object productModifierO)

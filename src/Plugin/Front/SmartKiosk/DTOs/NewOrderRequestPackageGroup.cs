@@ -22,7 +22,7 @@ public class NewOrderRequestPackageGroup
 
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		return Dish?.GetHashCode() ?? 0;
 	}
 
 	public override bool Equals(object packageGroupObj)

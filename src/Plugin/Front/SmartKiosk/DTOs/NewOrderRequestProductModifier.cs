@@ -26,7 +26,7 @@ public class NewOrderRequestProductModifier
 
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		return HashCode.Combine(Amount, ProductId);
 	}
 
 	public override bool Equals(object productModifierO)

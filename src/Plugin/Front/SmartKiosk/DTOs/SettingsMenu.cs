@@ -69,11 +69,13 @@ namespace LormeDor.Plugin.Front.SmartKiosk.DTOs
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return LastRevision.GetHashCode();
         }
 
         /// <summary>
-        /// Returns false for null, for any other type, and if the comparison throws.
+        /// Equal when LastRevision matches and the entries hold the same groups with the same
+        /// products in the same order. Returns false for null, for any other type, and if the
+        /// comparison throws.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -89,7 +91,10 @@ namespace LormeDor.Plugin.Front.SmartKiosk.DTOs
                     return false;
                 }
 
-                return this.ProductsInGroups == m.ProductsInGroups && this.ProductsInGroups == m.ProductsInGroups;
+                return (this.ProductsInGroups == m.ProductsInGroups ||
+                        this.ProductsInGroups.Count == m.ProductsInGroups.Count &&
+                        this.ProductsInGroups.Zip(m.ProductsInGroups, (a, b) => a.Group == b.Group && a.Products.SequenceEqual(b.Products)).All(e => e)) &&
+                    this.LastRevision == m.LastRevision;
             }
             catch (Exception)
             {

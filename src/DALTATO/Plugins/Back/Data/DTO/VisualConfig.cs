@@ -188,12 +188,11 @@ namespace LormeDor.DALTATO.Plugins.Back.Data.DTO
 				return true;
 			}
 
-			// Palettes under different layouts are never equal, even with identical entries.
-			if (layoutTypeOld == layoutTypeNew)
+			// Palettes under different layouts, or with different key counts, are never equal.
+			if (layoutTypeOld == layoutTypeNew && keyValuePairsOld.Count == keyValuePairsNew.Count)
 			{
 				// Only keys of the old palette are checked; a key missing from the new one throws
-				// KeyNotFoundException, which Equals turns into false. Extra keys in the new
-				// palette are ignored when counts differ in that direction.
+				// KeyNotFoundException, which Equals turns into false.
 				foreach (var itemOld in keyValuePairsOld)
 				{
 					resultComparison =

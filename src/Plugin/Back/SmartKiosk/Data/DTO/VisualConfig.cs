@@ -191,7 +191,7 @@ public class VisualConfig
 
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		return HashCode.Combine(Rotation, CurrencySymbol, CurrencyName, Layout);
 	}
 
 	/// <summary>
@@ -240,8 +240,7 @@ public class VisualConfig
 	}
 
 	/// <summary>
-	/// Returns true only for equal layouts whose old palette values all match the new ones at the
-	/// same keys.
+	/// Returns true only for equal layouts whose palettes hold the same keys with the same values.
 	/// </summary>
 	private static bool CompareDictionary(LayoutType layoutTypeOld, LayoutType layoutTypeNew,
 		Dictionary<string, string> keyValuePairsOld, Dictionary<string, string> keyValuePairsNew)
@@ -273,9 +272,9 @@ public class VisualConfig
 			return true;
 		}
 
-		// Only old keys are iterated, so keys that exist only in the new palette go unnoticed; a
-		// key missing from the new palette throws, which the caller turns into false.
-		if (layoutTypeOld == layoutTypeNew)
+		// Counts must match, so a key that exists only in the new palette is a change; a key
+		// missing from the new palette throws, which the caller turns into false.
+		if (layoutTypeOld == layoutTypeNew && keyValuePairsOld.Count == keyValuePairsNew.Count)
 		{
 			foreach (KeyValuePair<string, string> pair in keyValuePairsOld)
 			{
