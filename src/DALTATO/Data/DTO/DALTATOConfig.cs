@@ -74,7 +74,7 @@ public class DALTATOConfig
 			var isEqualMac = MAC == daltatoConfig.MAC;
 			var isEqualCode = Code == daltatoConfig.Code;
 			var isEqualMode = Mode == daltatoConfig.Mode;
-			var isEqualSalelPoint = SalePointId == daltatoConfig.SalePointId;
+			var isEqualSalePoint = SalePointId == daltatoConfig.SalePointId;
 			var isEqualName = Name == daltatoConfig.Name;
 			var isEqualPrintReports = PrintReports == daltatoConfig.PrintReports;
 			// Working modes compare as an unordered collection, so reordering alone is not a
@@ -91,7 +91,7 @@ public class DALTATOConfig
 			//Comparing objects
 			return isEqualId && isEqualHost && isEqualMac && isEqualCode &&
 				   isEqualMode &&
-				   isEqualSalelPoint && isEqualName && isEqualPrintReports &&
+				   isEqualSalePoint && isEqualName && isEqualPrintReports &&
 				   isEqualWorkingMode && isEqualVisualConfig &&
 				   isEqualDefaultTableId && isEqualTakeawayTableId && isEqualLastRevision && isEqualTakeawayOrderTypeId && isEqualOrderTypeId;
 		}

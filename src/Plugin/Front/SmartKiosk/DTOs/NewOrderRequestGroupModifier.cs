@@ -33,15 +33,15 @@ public class NewOrderRequestGroupModifier
 		return HashCode.Combine(Amount, ProductId, GroupId);
 	}
 
-	public override bool Equals(object productModifierO)
+	public override bool Equals(object groupModifierObj)
 	{
-		var productModifier = productModifierO as NewOrderRequestGroupModifier;
+		var groupModifier = groupModifierObj as NewOrderRequestGroupModifier;
 
-		if (productModifier == null)
+		if (groupModifier == null)
 		{
 			return false;
 		}
 
-		return this.Amount == productModifier.Amount && this.ProductId == productModifier.ProductId && GroupId == productModifier.GroupId;
+		return this.Amount == groupModifier.Amount && this.ProductId == groupModifier.ProductId && GroupId == groupModifier.GroupId;
 	}
 }

@@ -29,9 +29,9 @@ public class NewOrderRequestProductModifier
 		return HashCode.Combine(Amount, ProductId);
 	}
 
-	public override bool Equals(object productModifierO)
+	public override bool Equals(object productModifierObj)
 	{
-		var productModifier = productModifierO as NewOrderRequestProductModifier;
+		var productModifier = productModifierObj as NewOrderRequestProductModifier;
 
 		if (productModifier == null)
 		{

@@ -146,7 +146,7 @@ namespace LormeDor.DALTATO.Plugins.Back.Data.DTO
 				// A non-VisualConfig argument throws here and is caught below, so it yields false.
 				var item = obj as VisualConfig ?? throw new ArgumentNullException(nameof(obj));
 
-				var ratationComparison = Rotation == item.Rotation;
+				var rotationComparison = Rotation == item.Rotation;
 				var currencySymbolComparison = CurrencySymbol == item.CurrencySymbol;
 				var currencyNameComparison = CurrencyName == item.CurrencyName;
 				var currencyLabelComparison = CurrencyLabel == item.CurrencyLabel;
@@ -155,7 +155,7 @@ namespace LormeDor.DALTATO.Plugins.Back.Data.DTO
 				var layoutComparison = Layout == item.Layout;
 				// Palettes are compared by content, not by reference.
 				var dictionaryComparison = CompareDictionary(Layout, item.Layout, ColorPalette, item.ColorPalette);
-				return ratationComparison && currencySymbolComparison && currencyNameComparison && currencyLabelComparison &&
+				return rotationComparison && currencySymbolComparison && currencyNameComparison && currencyLabelComparison &&
 				       currencyFullComparison && kopeckLabelComparison && layoutComparison && dictionaryComparison;
 			}
 			catch (Exception)

@@ -223,7 +223,7 @@ public class VisualConfig
 
 			// Palettes compare only when layouts match; a layout change alone already makes the
 			// result false.
-			var isEqualColorVariable = CompareDictionary(
+			var isEqualColorPalette = CompareDictionary(
 				Layout,
 				visualConfig.Layout,
 				ColorPalette,
@@ -231,7 +231,7 @@ public class VisualConfig
 
 			return isEqualRotation && isEqualCurSymbol && isEqualCurName && isEqualCurLabel &&
 				isEqualCurFullLabel && isEqualKopLabel && isEqualLayout &&
-				isEqualColorVariable;
+				isEqualColorPalette;
 		}
 		catch (Exception)
 		{
