@@ -8,7 +8,8 @@ namespace LormeDor.Front.Plugins.JsonRPC.DTO
     /// A modifier chosen from a modifier group, identified by both group and product.
     /// </summary>
     public class NewOrderRequestGroupModifier
-    {        public Guid GroupId { get; set; }
+    {
+        public Guid GroupId { get; set; }
 
         public Guid ProductId { get; set; }
 
@@ -46,7 +47,7 @@ namespace LormeDor.Front.Plugins.JsonRPC.DTO
         public NewOrderRequestPackageGroup[] Groups { get; set; }
 
         [JsonProperty("meta")]
-        public Dictionary<string, string>Meta { get; set; }
+        public Dictionary<string, string> Meta { get; set; }
 
         [JsonProperty("amount")]
         public int Amount { get; set; }

@@ -1,4 +1,3 @@
-using LormeDor.Plugin.Front.SmartKiosk.DTOs;
 using Newtonsoft.Json;
 
 namespace LormeDor.Plugin.Front.SmartKiosk.DTOs;
