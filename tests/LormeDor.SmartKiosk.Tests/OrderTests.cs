@@ -83,8 +83,8 @@ public class OrderTests
 	[Fact]
 	public void DishesCompareModifiersByContent()
 	{
-		var first = Guid.Parse("11111111-1111-1111-1111-111111111111");
-		var second = Guid.Parse("22222222-2222-2222-2222-222222222222");
+		var first = Id(1);
+		var second = Id(2);
 		Assert.True(Dish(Id(5), 1, first).Equals(Dish(Id(5), 1, first)));
 		Assert.False(Dish(Id(5), 1, first).Equals(Dish(Id(5), 1, second)));
 
